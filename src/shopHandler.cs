@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class shopHandler : MonoBehaviour
+{
+    public int selectedWorldIndex;
+}
