@@ -450,9 +450,10 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Start before a script's first Update, then Update, on active objects; at the
-        /// end, destroyed objects go and a scene load takes effect.</summary>
-        public static void Frame()
+        /// <summary>Start before a script's first Update, then the given input (a button's click,
+        /// as the event system makes it), then Update, on active objects; at the end, destroyed
+        /// objects go and a scene load takes effect.</summary>
+        public static void Frame(Action input = null)
         {
             List<GameObject> live = Active();
             foreach (GameObject g in live)
@@ -462,6 +463,7 @@ namespace UnityEngine
                         script.started = true;
                         script.Call("Start");
                     }
+            input?.Invoke();
             foreach (GameObject g in live)
                 foreach (MonoBehaviour script in g.components.OfType<MonoBehaviour>().ToList())
                     if (g.active && script.started)
