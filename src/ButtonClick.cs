@@ -105,9 +105,11 @@ public class ButtonClick : MonoBehaviour
     }
     private void ResetGameboardArray()
     {
-        // A new 16-cell array replaces the old one instead of clearing it, so anything still
-        // holding the old array keeps the old values.
-        Gameplay.gameboard = new int[4 * 4];
+        // A new 9-cell array, the size of Gameplay's board, replaces the old one instead of
+        // clearing it, so anything still holding the old array keeps the old values. The
+        // computer's proposed board starts empty with it.
+        Gameplay.gameboard = new int[3 * 3];
+        FindObjectOfType<Gameplay>().gameboardProposed = new int[3 * 3];
         // Array.Clear keeps each array's length and sets every slot to null.
         System.Array.Clear(Gameplay.player1pieces, 0, Gameplay.player1pieces.Length);
         System.Array.Clear(Gameplay.player2pieces, 0, Gameplay.player2pieces.Length);

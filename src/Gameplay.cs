@@ -128,7 +128,7 @@ public class Gameplay : MonoBehaviour
 
 
         //==============================
-        isPVP = true;
+        isPVP = vsButtonClicked.vsPlayer;
         scannedAlready = false;
         cantMakeAnyMoveToWin = false;
         print(vsButtonClicked.vsPlayer);
@@ -158,7 +158,6 @@ public class Gameplay : MonoBehaviour
         }
 
 
-        if (isPVP)
         {
             if (Input.GetMouseButtonDown(0))
             {
@@ -333,25 +332,13 @@ public class Gameplay : MonoBehaviour
                     }
                 }
             }
-            else
+            //Against the computer, it moves as player 2 in the frame its turn comes.
+            if (!isPVP && !isPlayerOnesTurn && !isGameOver)
             {
-                if (!isGameOver)
+                SKYNETMOVE();
+                if (CheckForWin(gameboard))
                 {
-                    //count = 3; IS WHEN IT IS NO LONGER PLACING ANY PIECES, ONLY SHIFTING THEM AROUND!
-                    if (Input.GetMouseButtonDown(0))
-                    {
-                        if (player1count < 3 || player2count < 3)
-                        {
-                            if (isPlayerOnesTurn)
-                            {
-                                addPlayer1Piece();
-                                if (CheckForWin(gameboard))
-                                {
-                                    GameOver(winner);
-                                }
-                            }
-                        }
-                    }
+                    GameOver(winner);
                 }
             }
         }
@@ -434,6 +421,52 @@ public class Gameplay : MonoBehaviour
     #endregion
 
     #region SKYNET
+
+    //The computer's move: it places on the first free cell of its own win, a block of player 1,
+    //the middle, a corner, a random space; with its three pieces down it shifts, winning if it can.
+    private void SKYNETMOVE()
+    {
+        Vector3 none = new Vector3(100, 100, 100);
+        if (player2count < 3)
+        {
+            Vector3 place = SKYNETCANWIN();
+            if (place == none)
+            {
+                place = SKYNETCHECKFOR2INAROW();
+            }
+            if (place == none && SKYNETCHECKFORMIDDLEOPEN())
+            {
+                skynetPlace = 4;
+                place = nodePositions[4];
+            }
+            if (place == none)
+            {
+                place = SKYNETTAKEACORNER();
+            }
+            if (place == none || !IsSpaceEmpty(skynetPlace))
+            {
+                place = SKYNETMIDDLETAKEN();
+            }
+            if (!IsSpaceEmpty(skynetPlace))
+            {
+                place = SKYNETRANDOMSPACE(System.Array.FindAll(gameboard, j => j == 0).Length);
+            }
+            SKYNETPLACEOBJECT(place);
+        }
+        else
+        {
+            SKYNETSCANFORPOSSIBLESHIFTS();
+            if (SKYNETCANWIN() != none && SKYNETCHECKIFTHEMOVEWILLMAKEAWIN(moves))
+            {
+                SKYNETSHIFTALREADYPLACEDPIECE(moves[f], y);
+            }
+            else
+            {
+                int shift = Random.Range(0, moves.Length / 2) * 2;
+                SKYNETSHIFTALREADYPLACEDPIECE(moves[shift], moves[shift + 1]);
+            }
+        }
+    }
 
     private void SKYNETPLACEOBJECT(Vector3 place)
     {
