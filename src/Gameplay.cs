@@ -120,7 +120,7 @@ public class Gameplay : MonoBehaviour
 
         player1PickedKing = false;
         player2PickedKing = false;
-        StartMenuController.numGameLength = 3;
+        if (StartMenuController.numGameLength == 0) StartMenuController.numGameLength = 3;
         pieceAdded = false;
 
         player1.gameObject.transform.localScale = new Vector3(.5f, .5f, 0);

@@ -71,15 +71,13 @@ public class SkinHandler : MonoBehaviour
     void ChangeFieldColor()
     {
         Image fieldImage = field.GetComponent<Image>();
-        // The field always takes the first colour, whatever world is active.
-        fieldImage.color = SaveManager.Instance.fieldColors[0];
+        fieldImage.color = SaveManager.Instance.fieldColors[SaveManager.Instance.state.activeWorld];
     }
 
     public void ChangeWatchAdButton()
     {
         Image watchAd = watchAdButton.GetComponent<Image>();
-        // The watch-ad button always takes the colour at index 3, not the active world's colour.
-        watchAd.color = SaveManager.Instance.fieldColors[3];
+        watchAd.color = SaveManager.Instance.fieldColors[SaveManager.Instance.state.activeWorld];
     }
 
     public void ChangeRulesText()

@@ -8,9 +8,10 @@ using UnityEngine.SceneManagement;
 public class startMenuChooser : MonoBehaviour
 {
     /// <summary>
-    /// Starts at 0 in each new instance, so when world 0 is active the check below loads no scene.
+    /// Static, so it is remembered across scene loads; it starts at 0, so when world 0 is active
+    /// the check below loads no scene.
     /// </summary>
-    private int world;    
+    private static int world;    
 
     // Start is called before the first frame update
     private void Start()
