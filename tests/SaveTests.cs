@@ -1,23 +1,27 @@
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class SaveTests
 {
     [Fact]
-    public void FirstStartWritesTheDefaultSaveAndTheNextStartLoadsIt()
+    public void FirstStartWritesTheDefaultSaveAndLaterStartsLoadIt()
     {
-        Engine.Reset();
-        Engine.sceneBuilder = name => new GameObject("SaveManager").AddComponent<SaveManager>();
-        Engine.Load("Title");
+        Play.Start();
+        Assert.Contains("<spaceCash>100</spaceCash>", PlayerPrefs.GetString("save"));
+        SaveManager save = Play.Get<SaveManager>("SaveManager");
+        Assert.True(save.isWorldOwned(0));
+        Assert.False(save.isWorldOwned(1));
+        Assert.True(save.isPieceOwned(1));
+        Assert.False(save.isPieceOwned(2));
 
-        string xml = PlayerPrefs.GetString("save");
-        Assert.Contains("<spaceCash>100</spaceCash>", xml);
+        Play.Save.spaceCash = 7;
+        save.Save();
+        Play.Load("Title");
+        Assert.Equal(7, Play.Save.spaceCash);
 
-        SaveManager.Instance.state.spaceCash = 7;
-        SaveManager.Instance.Save();
-        Engine.Load("Title");
-        Assert.Equal(7, SaveManager.Instance.state.spaceCash);
+        save.PrintXML();
+        Assert.Contains("<spaceCash>7</spaceCash>", Play.Log.ToString().Substring(Play.Log.ToString().LastIndexOf("<?xml")));
+        save.ResetSave();
+        Assert.False(PlayerPrefs.HasKey("save"));
     }
 }
