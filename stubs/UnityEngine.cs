@@ -463,7 +463,14 @@ namespace UnityEngine
                         script.started = true;
                         script.Call("Start");
                     }
-            input?.Invoke();
+            try
+            {
+                input?.Invoke();
+            }
+            catch (Exception e)
+            {
+                Debug.Log(e);
+            }
             foreach (GameObject g in live)
                 foreach (MonoBehaviour script in g.components.OfType<MonoBehaviour>().ToList())
                     if (g.active && script.started)
