@@ -19,7 +19,7 @@ public static class Scenes
         }
         else if (name.StartsWith("StartMenu") && name.Length == 10 && char.IsDigit(name[9]))
         {
-            StartMenu();
+            StartMenu(name[9] - '0');
         }
         else if (name == "MainJawn")
         {
@@ -45,9 +45,9 @@ public static class Scenes
         }
     }
 
-    static void StartMenu()
+    static void StartMenu(int world)
     {
-        Add("StartMenuChooser").AddComponent<startMenuChooser>();
+        Add("StartMenuChooser").AddComponent<startMenuChooser>().world = world;
 
         showWelcomePanel welcome = Add("WelcomeHandler").AddComponent<showWelcomePanel>();
         welcome.welcomePanel = Add("WelcomePanel");
@@ -96,7 +96,7 @@ public static class Scenes
         for (int i = 0; i < pieces.playerPieces.Length; i++)
         {
             GameObject piece = Engine.Prefab("piece" + i);
-            piece.tag = i == 0 ? "Player1piece" : i == 1 ? "Player2piece" : "Untagged";
+            piece.tag = i == SaveManager.Instance.state.activePlayer1Piece ? "Player1piece" : i == SaveManager.Instance.state.activePlayer2Piece ? "Player2piece" : "Untagged";
             piece.AddComponent<Rigidbody2D>();
             piece.AddComponent<Animator>();
             piece.AddComponent<SpriteRenderer>();

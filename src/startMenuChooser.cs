@@ -8,10 +8,9 @@ using UnityEngine.SceneManagement;
 public class startMenuChooser : MonoBehaviour
 {
     /// <summary>
-    /// Static, so it is remembered across scene loads; it starts at 0, so when world 0 is active
-    /// the check below loads no scene.
+    /// The world of the start-menu scene that holds this chooser, set in that scene.
     /// </summary>
-    private static int world;    
+    public int world;    
 
     // Start is called before the first frame update
     private void Start()

@@ -169,14 +169,20 @@ public class GameTests
     }
 
     [Fact]
-    public void GameUsesTheSavedActivePieces()
+    public void GameUsesTheSavedActivePiecesToTheComputersWinningShiftAndResetLeavesNoneOfThem()
     {
         Play.Start();
-        Play.Save.activePlayer1Piece = 5;
-        Play.Save.activePlayer2Piece = 3;
-        Play.Game(fresh: false);
-        Play.Cell(0, 4);
-        Assert.Equal("piece5(Clone)", PieceAt(0).name);
-        Assert.Equal("piece3(Clone)", PieceAt(4).name);
+        Play.Save.activePlayer1Piece = 4;
+        Play.Save.activePlayer2Piece = 5;
+        Play.Game(vsComputer: true, fresh: false);
+        Play.Cell(0, 1, 6, 6, 7);
+        Assert.Equal("110222010", Play.Board);
+        Assert.Equal(2, Gameplay.winner);
+        Assert.Equal("piece4(Clone)", PieceAt(0).name);
+        Assert.Equal("piece5(Clone)", PieceAt(5).name);
+
+        Play.Press("ResetButton");
+        Engine.Frame();
+        Assert.Equal("piece5(Clone)", Engine.Active().Single(g => g.name.EndsWith("(Clone)")).name);
     }
 }

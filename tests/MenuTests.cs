@@ -12,10 +12,11 @@ public class MenuTests
     }
 
     [Fact]
-    public void StartMenuOfTheSavedWorldIsLoadedOnceAndWorld0StaysOnStartMenu1()
+    public void StartMenuOfTheSavedWorldIsLoadedOnceFromTheTitleAndAfterBackAndStays()
     {
         Play.Start();
         Play.Save.activeWorld = 2;
+        SaveManager.Instance.Save();
         Engine.Click(0, 0);
         Engine.Frame();
         Engine.Frame();
@@ -23,23 +24,31 @@ public class MenuTests
         GameObject chooser = Play.Find("StartMenuChooser");
         Engine.Frame();
         Engine.Frame();
+        Assert.Same(chooser, Play.Find("StartMenuChooser"));
+
+        Play.Press("ShopButton");
+        Engine.Frame();
+        Play.Press("BackButton");
+        Engine.Frame();
+        Engine.Frame();
         Assert.Equal("StartMenu2", Play.Scene);
+        chooser = Play.Find("StartMenuChooser");
+        Engine.Frame();
+        Engine.Frame();
         Assert.Same(chooser, Play.Find("StartMenuChooser"));
 
         Play.Start();
         Engine.Click(0, 0);
-        chooser = Play.Find("StartMenuChooser");
         Engine.Frame();
         Engine.Frame();
-        Assert.Equal("StartMenu1", Play.Scene);
-        Assert.Same(chooser, Play.Find("StartMenuChooser"));
+        Assert.Equal("StartMenu0", Play.Scene);
     }
 
     [Fact]
     public void WelcomePanelShowsOnTheFirstVisitOnly()
     {
         Play.Start();
-        Play.Load("StartMenu1");
+        Play.Load("StartMenu0");
         showWelcomePanel welcome = Play.Get<showWelcomePanel>("WelcomeHandler");
         Assert.True(welcome.welcomePanel.activeSelf);
 
@@ -49,11 +58,11 @@ public class MenuTests
         welcome.SetPlayerPref();
         Assert.False(welcome.panel2.activeSelf);
 
-        Play.Load("StartMenu1");
+        Play.Load("StartMenu0");
         welcome = Play.Get<showWelcomePanel>("WelcomeHandler");
         Assert.False(welcome.welcomePanel.activeSelf);
         welcome.DeletePlayerPref();
-        Play.Load("StartMenu1");
+        Play.Load("StartMenu0");
         Assert.True(Play.Get<showWelcomePanel>("WelcomeHandler").welcomePanel.activeSelf);
     }
 
@@ -103,7 +112,7 @@ public class MenuTests
         Play.Start();
         foreach ((string button, string scene) in new[] { ("ShopButton", "Shop"), ("TutorialButton", "Tutorial"), ("OptionsButton", "Options"), ("StartButton", "MainJawn") })
         {
-            Play.Load("StartMenu1");
+            Play.Load("StartMenu0");
             Play.Press(button);
             Assert.Equal(scene, Play.Scene);
             if (scene != "MainJawn")
