@@ -24,6 +24,12 @@ public class AddAd : MonoBehaviour
     	}
     }
 
+    void OnDestroy()
+    {
+        bannerView.Destroy();
+        interstitial.Destroy();
+    }
+
     private void RequestBanner()
     {
         #if UNITY_ANDROID

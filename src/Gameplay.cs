@@ -2508,8 +2508,8 @@ public class Gameplay : MonoBehaviour
                 float randAngle = Random.Range(0, 360);
 
                 //gameboard location coords
-                int randX = Random.Range(-1, 1);
-                int randY = Random.Range(-1, 1);
+                int randX = Random.Range(-1, 2);
+                int randY = Random.Range(-1, 2);
 
                 Instantiate(winningPiece,
                             new Vector2(randX, randY),

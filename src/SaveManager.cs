@@ -17,6 +17,10 @@ public class SaveManager : MonoBehaviour
     void Awake()
     {
         DontDestroyOnLoad(gameObject);
+        if (Instance != null)
+        {
+            Destroy(Instance.gameObject);
+        }
         Instance = this;
         Load();
 
@@ -98,6 +102,7 @@ public class SaveManager : MonoBehaviour
     public void ResetSave()
     {
         PlayerPrefs.DeleteKey("save");
+        state = new SaveState();
     }
 
     public void PrintXML()

@@ -5,6 +5,7 @@ using GoogleMobileAds.Api;
 public class StartMenuController : MonoBehaviour
 {
     public Animator anim;
+    private Animator pickAnim;
     public GameObject three;
     public GameObject five;
     public GameObject seven;
@@ -33,6 +34,7 @@ public class StartMenuController : MonoBehaviour
 
 
         numPickingPart = false;
+        pickAnim = anim;
 
         button = GetComponent<Button>();
         button.onClick.AddListener(ShootNumbers);
@@ -57,7 +59,7 @@ public class StartMenuController : MonoBehaviour
 
     void ShootNumbers()
     {
-        anim.SetTrigger("beingPicked");
+        pickAnim.SetTrigger("beingPicked");
 
         numPickingPart = true;
 

@@ -59,6 +59,8 @@ public class segmentedButtonHandler : MonoBehaviour
         musicPanel.SetActive(false);
         bgPic.SetActive(false);
         bgPic2.SetActive(false);
+        piecePic.SetActive(true);
+        piecePic2.SetActive(true);
         worldBuyButton.SetActive(false);
         pieceBuyButton.SetActive(true);
         normalPieceText.SetActive(true);

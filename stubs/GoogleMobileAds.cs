@@ -57,6 +57,11 @@ namespace GoogleMobileAds.Api
         {
             Debug.Log($"Banner {size} loaded at {position} for {adUnitId}");
         }
+
+        public void Destroy()
+        {
+            Debug.Log($"Banner {size} at {position} destroyed for {adUnitId}");
+        }
     }
 
     public class InterstitialAd
@@ -87,6 +92,12 @@ namespace GoogleMobileAds.Api
                 return;
             loaded = false;
             Debug.Log("Interstitial shown for " + adUnitId);
+        }
+
+        public void Destroy()
+        {
+            loaded = false;
+            Debug.Log("Interstitial destroyed for " + adUnitId);
         }
     }
 

@@ -156,8 +156,8 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Calls the script's own Awake, Start or Update, found by name as Unity does; an
-        /// exception is logged and the frame goes on.</summary>
+        /// <summary>Calls the script's own Awake, Start, Update or OnDestroy, found by name as Unity
+        /// does; an exception is logged and the frame goes on.</summary>
         internal void Call(string method)
         {
             MethodInfo found = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
@@ -406,7 +406,7 @@ namespace UnityEngine
         /// <summary>Loads the scene now, as at the end of a frame.</summary>
         public static void Load(string scene)
         {
-            objects.RemoveAll(g => !g.kept);
+            Gone(objects.Where(g => !g.kept));
             activeScene = scene;
             loading = true;
             try
@@ -475,7 +475,7 @@ namespace UnityEngine
                 foreach (MonoBehaviour script in g.components.OfType<MonoBehaviour>().ToList())
                     if (g.active && script.started)
                         script.Call("Update");
-            objects.RemoveAll(destroyed.Contains);
+            Gone(objects.Where(destroyed.Contains));
             destroyed.Clear();
             if (pendingScene != null)
             {
@@ -500,6 +500,17 @@ namespace UnityEngine
             objects.Add(g);
             if (g.active)
                 Wake(g);
+        }
+
+        /// <summary>The objects leave the scene; their scripts that woke get OnDestroy, as in Unity.</summary>
+        static void Gone(IEnumerable<GameObject> leaving)
+        {
+            List<GameObject> gone = leaving.ToList();
+            objects.RemoveAll(gone.Contains);
+            foreach (GameObject g in gone)
+                foreach (MonoBehaviour script in g.components.OfType<MonoBehaviour>().ToList())
+                    if (script.awoken)
+                        script.Call("OnDestroy");
         }
 
         internal static void Wake(GameObject g)

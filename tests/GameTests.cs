@@ -161,11 +161,13 @@ public class GameTests
     }
 
     [Fact]
-    public void GameScreenLoadsABannerAtTheBottomAndAnInterstitial()
+    public void GameScreenLoadsABannerAtTheBottomAndAnInterstitialAndLeavingItDestroysTheBanner()
     {
         Play.Game();
         Assert.Contains("Banner Banner loaded at Bottom", Play.Log.ToString());
         Assert.Contains("Interstitial loaded", Play.Log.ToString());
+        Play.Load("StartMenu0");
+        Assert.Contains("Banner Banner at Bottom destroyed", Play.Log.ToString());
     }
 
     [Fact]

@@ -23,5 +23,7 @@ public class SaveTests
         Assert.Contains("<spaceCash>7</spaceCash>", Play.Log.ToString().Substring(Play.Log.ToString().LastIndexOf("<?xml")));
         save.ResetSave();
         Assert.False(PlayerPrefs.HasKey("save"));
+        save.Save();
+        Assert.Contains("<spaceCash>100</spaceCash>", PlayerPrefs.GetString("save"));
     }
 }

@@ -71,6 +71,8 @@ public class ShopTests
         Assert.Equal("False False True False True False False False", States(tabs));
         tabs.BGPanelActive();
         Assert.Equal("True False False True False True False False", States(tabs));
+        tabs.PiecePanelActive();
+        Assert.True(tabs.piecePic.activeSelf && tabs.piecePic2.activeSelf);
     }
 
     static string States(segmentedButtonHandler tabs)
