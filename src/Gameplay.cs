@@ -168,33 +168,33 @@ public class Gameplay : MonoBehaviour
                 if(player1count == 3 && !player1PickedKing &&  isPlayerOnesTurn)
                 {
                     Vector2 tap = CurrentTouchPosition;
-                    float temp2 = 0.9f;
-                RaycastHit2D[] hits2 = Physics2D.RaycastAll(tap, tap, 0.5f);
-                    if (hits2.Length > 0)
+                    float BufferZone = 0.9f;
+                RaycastHit2D[] hits = Physics2D.RaycastAll(tap, tap, 0.5f);
+                    if (hits.Length > 0)
                     {
-                        RaycastHit2D rayHit2 = hits2[0];
-                        if (rayHit2.transform != null)
+                        RaycastHit2D rayHit = hits[0];
+                        if (rayHit.transform != null)
                         {
-                                activePiece = rayHit2.transform.gameObject;
+                                activePiece = rayHit.transform.gameObject;
 
                                 if (activePiece.name == player1PieceName + "(Clone)")
                                 {
-                                    int node22 = 0;
+                                    int node = 0;
                                     foreach (Vector2 pos in nodePositions)
                                     {
                                         float distance = Vector3.Distance(pos, tap);
 
-                                        if (distance < temp2)
+                                        if (distance < BufferZone)
                                         {
                                             //Kinged animation on the piece's controller
                                             anim = activePiece.GetComponent<Animator>();
                                             anim.SetTrigger("isKinged");
 
-                                            Debug.Log("Make this piece king! at node: " + node22);
-                                            p1KingNode = node22;
+                                            Debug.Log("Make this piece king! at node: " + node);
+                                            p1KingNode = node;
                                             player1PickedKing = true;
                                         }
-                                        node22++;
+                                        node++;
                                     }
                                 }
                             }
@@ -206,33 +206,33 @@ public class Gameplay : MonoBehaviour
                 if(player2count == 3 && !player2PickedKing && !isPlayerOnesTurn)
                 {
                     Vector2 tap = CurrentTouchPosition;
-                    float temp2 = 0.9f;
-                RaycastHit2D[] hits2 = Physics2D.RaycastAll(tap, tap, 0.5f);
-                    if (hits2.Length > 0)
+                    float BufferZone = 0.9f;
+                RaycastHit2D[] hits = Physics2D.RaycastAll(tap, tap, 0.5f);
+                    if (hits.Length > 0)
                     {
-                        RaycastHit2D rayHit2 = hits2[0];
-                        if (rayHit2.transform != null)
+                        RaycastHit2D rayHit = hits[0];
+                        if (rayHit.transform != null)
                         {
-                                activePiece = rayHit2.transform.gameObject;
+                                activePiece = rayHit.transform.gameObject;
 
                                 if (activePiece.name == player2PieceName + "(Clone)")
                             {
-                                    int node22 = 0;
+                                    int node = 0;
                                     foreach (Vector2 pos in nodePositions)
                                     {
                                         float distance = Vector3.Distance(pos, tap);
 
-                                        if (distance < temp2)
+                                        if (distance < BufferZone)
                                         {
                                             //Kinged animation on the piece's controller
                                             anim = activePiece.GetComponent<Animator>();
                                             anim.SetTrigger("isKinged");
 
-                                            Debug.Log("Make this piece king! at node: " + node22);
-                                            p2KingNode = node22;
+                                            Debug.Log("Make this piece king! at node: " + node);
+                                            p2KingNode = node;
                                             player2PickedKing = true;
                                         }
-                                        node22++;
+                                        node++;
                                     }
                                 }
                             }
