@@ -483,12 +483,12 @@ public class Gameplay : MonoBehaviour
 
         player2pieces = GameObject.FindGameObjectsWithTag ("Player2piece");
 
-        foreach(GameObject x in player2pieces)
+        foreach(GameObject piece in player2pieces)
         {
-            if(x.transform.position == currPlayerPiecePos)
+            if(piece.transform.position == currPlayerPiecePos)
             {
                 print("be out be out got that piece");
-                skynetPiece = x;
+                skynetPiece = piece;
             }
         }
         Vector3 toWherePos = nodePositions[toWhere];
@@ -561,8 +561,7 @@ public class Gameplay : MonoBehaviour
     private Vector3 SKYNETMIDDLETAKEN()
     {
          
-        int[] choices = corners;
-        int randCorner = choices[Random.Range(0, choices.Length)];
+        int randCorner = corners[Random.Range(0, corners.Length)];
 
         skynetPlace = randCorner;
 
@@ -781,43 +780,43 @@ public class Gameplay : MonoBehaviour
     {
         if(gameboard[0] == 1  ||  gameboard[8] == 1)
         {
-            int[] choices1 = new int[] {2, 6};
-            int randCorner = choices1[Random.Range(0, choices1.Length)];
+            int[] choices = new int[] {2, 6};
+            int randCorner = choices[Random.Range(0, choices.Length)];
             skynetPlace = randCorner;
             return nodePositions[randCorner];
         }
         if(gameboard[2] == 1  ||  gameboard[6] == 1)
         {
-            int[] choices1 = new int[] {0, 8};
-            int randCorner = choices1[Random.Range(0, choices1.Length)];
+            int[] choices = new int[] {0, 8};
+            int randCorner = choices[Random.Range(0, choices.Length)];
             skynetPlace = randCorner;
             return nodePositions[randCorner];
         }
         if(gameboard[1] == 1)
         {
-            int[] choices1 = new int[] {0, 2};
-            int randCorner = choices1[Random.Range(0, choices1.Length)];
+            int[] choices = new int[] {0, 2};
+            int randCorner = choices[Random.Range(0, choices.Length)];
             skynetPlace = randCorner;
             return nodePositions[randCorner];
         }
         if(gameboard[7] == 1)
         {
-            int[] choices1 = new int[] {6, 8};
-            int randCorner = choices1[Random.Range(0, choices1.Length)];
+            int[] choices = new int[] {6, 8};
+            int randCorner = choices[Random.Range(0, choices.Length)];
             skynetPlace = randCorner;
             return nodePositions[randCorner];
         }
         if(gameboard[3] == 1)
         {
-            int[] choices1 = new int[] {0, 6};
-            int randCorner = choices1[Random.Range(0, choices1.Length)];
+            int[] choices = new int[] {0, 6};
+            int randCorner = choices[Random.Range(0, choices.Length)];
             skynetPlace = randCorner;
             return nodePositions[randCorner];
         }
         if(gameboard[5] == 1)
         {
-            int[] choices1 = new int[] {2, 8};
-            int randCorner = choices1[Random.Range(0, choices1.Length)];
+            int[] choices = new int[] {2, 8};
+            int randCorner = choices[Random.Range(0, choices.Length)];
             skynetPlace = randCorner;
             return nodePositions[randCorner];
         }
@@ -827,24 +826,24 @@ public class Gameplay : MonoBehaviour
     private Vector3 SKYNETRANDOMSPACE(int emptySpaces)
     {
         int[] choices = new int[emptySpaces];
-        int contComma = 0;
+        int choiceCount = 0;
 
-        int contforevery = 0;
+        int node = 0;
         foreach(int j in gameboard)
         {
             if(j == 0)
             {
-                choices[contComma] = contforevery;
-                contComma = contComma + 1;
+                choices[choiceCount] = node;
+                choiceCount = choiceCount + 1;
             }
 
-            contforevery = contforevery + 1;
+            node = node + 1;
         }
 
-        int randCorner = choices[Random.Range(0, choices.Length)];
-        skynetPlace = randCorner;
+        int randSpace = choices[Random.Range(0, choices.Length)];
+        skynetPlace = randSpace;
 
-        return nodePositions[randCorner];
+        return nodePositions[randSpace];
     }
 
 
