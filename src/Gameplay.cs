@@ -1020,8 +1020,7 @@ public class Gameplay : MonoBehaviour
     {
         get
         {
-            Vector2 inputPos = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);
-            return inputPos;
+            return Camera.main.ScreenToWorldPoint (Input.mousePosition);
         }
     }
 

@@ -21,8 +21,6 @@ public class ImagePreviewHandler : MonoBehaviour
 	void Start ()
 	{
 		myImageComponent1 = GetComponent<Image>();
-
-		int buttonIndex = GameObject.Find("ShopHandler").GetComponent<shopHandler>().selectedWorldIndex;
 	}
     
 	void Update()

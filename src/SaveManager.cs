@@ -37,7 +37,7 @@ public class SaveManager : MonoBehaviour
     {
         if (PlayerPrefs.HasKey("save"))
         {
-            state = (SaveState)Helper.Deserialize<SaveState>(PlayerPrefs.GetString("save"));
+            state = Helper.Deserialize<SaveState>(PlayerPrefs.GetString("save"));
         }
         else
         {

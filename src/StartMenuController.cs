@@ -183,12 +183,9 @@ public class StartMenuController : MonoBehaviour
     {
         get
         {
-            Vector2 inputPos;
+            Vector2 inputPos = Input.mousePosition;
 
-            inputPos = Input.mousePosition;
-
-            Vector2 pos = Camera.main.ScreenToWorldPoint(inputPos);
-            return pos;
+            return Camera.main.ScreenToWorldPoint(inputPos);
         }
     }
 }
