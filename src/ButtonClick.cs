@@ -16,7 +16,7 @@ public class ButtonClick : MonoBehaviour
     public GameObject player1look; // the sample piece that player 1 and 2 have can put back
     public GameObject player2look;
 
-    private Gameplay script; // used in resetTurnIndicator
+    private Gameplay gameplay; // used in resetTurnIndicator
     public int whoWon; // 1 if player 1 won. 2 if player 2 one
     private GameObject turn;
     private Rigidbody2D rigid;
@@ -94,13 +94,13 @@ public class ButtonClick : MonoBehaviour
     {
         // Only objects still referenced in the piece arrays are destroyed, so this must run before
         // ResetGameboardArray clears them; after that the references are gone.
-        foreach (GameObject temp in Gameplay.player1pieces)
+        foreach (GameObject piece in Gameplay.player1pieces)
         {
-            Destroy(temp);
+            Destroy(piece);
         }
-        foreach (GameObject temp in Gameplay.player2pieces)
+        foreach (GameObject piece in Gameplay.player2pieces)
         {
-            Destroy(temp);
+            Destroy(piece);
         }
     }
     private void ResetGameboardArray()
@@ -146,11 +146,11 @@ public class ButtonClick : MonoBehaviour
 
     private void ResetTurnIndicator()
     {
-        script = FindObjectOfType<Gameplay>();
-        print("DID PLAYER 1 START" + script.didPlayer1Start);
+        gameplay = FindObjectOfType<Gameplay>();
+        print("DID PLAYER 1 START" + gameplay.didPlayer1Start);
         // Alternates who moves first. For example, if didPlayer1Start is true, player 2 gets this
         // turn and the flag is toggled to false, so the next reset gives player 1 the first move.
-        if (script.didPlayer1Start == true)
+        if (gameplay.didPlayer1Start == true)
         { // players alternate to be the first person to go
             Gameplay.isPlayerOnesTurn = false;
         }
@@ -160,7 +160,7 @@ public class ButtonClick : MonoBehaviour
         }
         // Shows the turn indicator again for the new round.
         turn.SetActive(true);
-        script.didPlayer1Start = !script.didPlayer1Start;
+        gameplay.didPlayer1Start = !gameplay.didPlayer1Start;
 
 
     }

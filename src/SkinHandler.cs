@@ -90,8 +90,8 @@ public class SkinHandler : MonoBehaviour
 
     public void ChangeShopSlider()
     {
-        Image tmpSlider = slider.GetComponent<Image>();
-        tmpSlider.color = SaveManager.Instance.fieldColors[SaveManager.Instance.state.activeWorld];
+        Image sliderImage = slider.GetComponent<Image>();
+        sliderImage.color = SaveManager.Instance.fieldColors[SaveManager.Instance.state.activeWorld];
 
     }
 

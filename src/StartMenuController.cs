@@ -12,7 +12,7 @@ public class StartMenuController : MonoBehaviour
     public GameObject eleven;
     public Button button;
     public Button startButton;
-    private GameObject activePiece;
+    private GameObject pickedNumber;
 
     public Image pickedNumImage;
 
@@ -103,8 +103,8 @@ public class StartMenuController : MonoBehaviour
 
     private void WaitForClickOnNumber()
     {
-        Vector2 cPort = CurrentTouchPosition;
-        RaycastHit2D[] hits = Physics2D.RaycastAll(cPort, cPort, .5f);
+        Vector2 tap = CurrentTouchPosition;
+        RaycastHit2D[] hits = Physics2D.RaycastAll(tap, tap, .5f);
 
         if (hits.Length > 0)
         {
@@ -115,23 +115,23 @@ public class StartMenuController : MonoBehaviour
                 anim = button.gameObject.GetComponent<Animator>();
                 anim.SetTrigger("numPicked 0");
 
-                activePiece = hit.transform.gameObject;
+                pickedNumber = hit.transform.gameObject;
 
-                if (activePiece.name == "3")
+                if (pickedNumber.name == "3")
                 {
                     button.image.sprite = sprite3;
                     button.transform.localScale = new Vector3(.25f, 1.9f, 1);
 
                     numGameLength = 3;
                 }
-                if (activePiece.name == "5")
+                if (pickedNumber.name == "5")
                 {
                     button.image.sprite = sprite5;
                     button.transform.localScale = new Vector3(.25f, 1.9f, 1);
 
                     numGameLength = 5;
                 }
-                if (activePiece.name == "7")
+                if (pickedNumber.name == "7")
                 {
                     button.image.sprite = sprite7;
                     button.transform.localScale = new Vector3(.3f, 1.9f, 1);
@@ -140,7 +140,7 @@ public class StartMenuController : MonoBehaviour
 
                     numGameLength = 7;
                 }
-                if (activePiece.name == "11")
+                if (pickedNumber.name == "11")
                 {
                     button.image.sprite = sprite11;
                     button.transform.localScale = new Vector3(.3f, 1.9f, 1);
